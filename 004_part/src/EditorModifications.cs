@@ -6,18 +6,8 @@
  * order.
  */
 using System;
-using System.Diagnostics;
 using System.IO;
-using System.Runtime.CompilerServices;
 using UnityEngine;
-using UnityEngine.Assertions;
-
-using Version = System.Version;
-using Debug = UnityEngine.Debug;
-using Component = UnityEngine.Component;
-using Object = UnityEngine.Object;
-using Screen = UnityEngine.Screen;
-using Exception = System.Exception;
 
 public static class EditorModifications
 {

@@ -55,23 +55,21 @@ namespace UnityEngine
         }
     }
 
-    public class Component : Object {}
-
-    public class Transform : Component
+    public class Transform : Object
     {
         public Transform parent;
         public Vector3 localPosition, localScale;
         public Quaternion localRotation;
     }
 
-    public class Renderer : Component
+    public class Renderer : Object
     {
         public float fadeAmount;
     }
 
     public class RenderTexture : Object {}
 
-    public class Camera : Component
+    public class Camera : Object
     {
         public RenderTexture oit1, oit2;
 
@@ -85,11 +83,4 @@ namespace UnityEngine
     {
         public static Resolution systemResolution;
     }
-
-    public class Debug {}
-}
-
-namespace UnityEngine.Assertions
-{
-    public class Assert {}
 }
